@@ -15,9 +15,9 @@ class Program {
 		foreach (var o in GameObject.scene.ToArray()) o.SendMessage("Start");
 		Time.deltaTime = 0.1f;
 		for (int i = 0, frames = 0; Application.loadedLevelName == null && frames++ < 100; ) {
-			if (i < 2) Input.mousePosition = notas[i].transform.position;
+			if (i < notas.Length) Input.mousePosition = notas[i].transform.position;
 			foreach (var o in GameObject.scene.ToArray()) { o.SendMessage("Update"); o.SendMessage("OnGUI"); }
-			if (i < 2 && notas[i].gameObject.active && raton.transform.position.Equals(Input.mousePosition))
+			if (i < notas.Length && notas[i].gameObject.active && raton.transform.position.Equals(Input.mousePosition))
 				notas[i++].gameObject.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = raton });
 		}
 	}
